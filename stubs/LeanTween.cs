@@ -22,6 +22,6 @@ public class LTDescr : MonoBehaviour
     {
         if (Time.time < end) return;
         transform.localScale = to;
-        end = float.MaxValue;
+        Engine.Scene.Remove(this);
     }
 }
